@@ -21,7 +21,7 @@ namespace octsock5
         /// <summary>
         /// Creates a '0 by 0' matrix.
         /// </summary>
-        public octsock5Matrix() { }
+        public octsock5Matrix() { dims = new long[] { 0, 0 }; colMajorData = new T[0]; }
         /// <summary>
         /// Creates a `1 by 1` scalar with no complex part.
         /// </summary>
@@ -54,8 +54,6 @@ namespace octsock5
             {
                 throw new Exception("value is complex");
             }
-            // A default-constructed wrapper has null dims and null colMajorData, so this line
-            // throws instead of returning a value.
             scalar = colMajorData[0];
         }
 
