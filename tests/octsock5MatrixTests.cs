@@ -5,6 +5,8 @@ namespace octsock5
 {
     public class octsock5MatrixTests
     {
+        const string matrixError = "not a scalar (matrix wrapper has dims vector)";
+
         [Fact]
         public void realScalarUnpacks()
         {
@@ -26,13 +28,12 @@ namespace octsock5
             var matrix = new octsock5Matrix<double>();
             Assert.Equal(new long[] { 0, 0 }, matrix.dims);
             Assert.Empty(matrix.colMajorData);
-            Assert.Equal("not a scalar (matrix wrapper has dims vector)", Assert.Throws<Exception>(() => matrix.unpackScalar(out double _)).Message);
+            Assert.Equal(matrixError, Assert.Throws<Exception>(() => matrix.unpackScalar(out double _)).Message);
         }
 
         [Fact]
         public void wrongKindsAreRefused()
         {
-            const string matrixError = "not a scalar (matrix wrapper has dims vector)";
             var complexMatrix = new octsock5Matrix<double>(1, 2) { dims = new long[] { 1, 1 } };
             Assert.Equal(matrixError, Assert.Throws<Exception>(() => complexMatrix.unpackScalar(out double _)).Message);
             Assert.Equal(matrixError, Assert.Throws<Exception>(() => complexMatrix.unpackScalar(out double _, out double _)).Message);
